@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class DestroyBoost : MonoBehaviour
+{
+    AudioSource boost_Adudiosource;
+    public AudioClip boostpick;
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Plays on a shared AudioSource, so the sound keeps playing after this pickup is
+        // destroyed.
+        boost_Adudiosource = GameObject.Find("boostpick").GetComponent<AudioSource>();
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+       if(other.gameObject.tag == "Player")
+        {
+            boost_Adudiosource.PlayOneShot(boostpick);
+            Destroy(gameObject);
+        }
+
+    }
+}
