@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using Xunit;
+
+// The engine stand-in and the scripts keep static state, as a game does: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A new run of the host, as `dotnet run --project example` starts one, with its printed lines kept.
+/// The engine has one open scene: a new session ends the one before.
+/// </summary>
+public class Session
+{
+	readonly StringWriter output = new StringWriter();
+	public readonly Game Game;
+
+	public Session(string scene = "Menu")
+	{
+		Console.SetOut(output);
+		Console.SetError(TextWriter.Null);
+		Game = new Game(scene);
+	}
+
+	/// <summary>Plays the typed commands and gives what they printed.</summary>
+	public string Run(params string[] commands)
+	{
+		int start = output.GetStringBuilder().Length;
+		foreach (string command in commands)
+			Game.Run(command);
+		return output.ToString().Substring(start);
+	}
+}
