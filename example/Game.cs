@@ -166,7 +166,7 @@ public class Game
 			if (picture != null)
 				Console.WriteLine(thing.name + ": texture " + picture.texture?.name);
 			if (model != null)
-				Console.WriteLine(thing.name + ": model " + model.material.mainTexture?.name + " at x " + item.localPosition.x.ToString("0.0", CultureInfo.InvariantCulture));
+				Console.WriteLine(thing.name + ": model " + model.material.mainTexture?.name + " at x " + (Math.Round(item.localPosition.x, 1) + 0.0).ToString("0.0", CultureInfo.InvariantCulture));
 		}
 		foreach ((Rect position, Texture image) in GUI.drawn)
 			Console.WriteLine(FormattableString.Invariant($"drawn: {image.name} at {position.x:0},{position.y:0} size {position.width:0}x{position.height:0}"));

@@ -27,6 +27,33 @@ public static class Scenes
 					"coin_level1", Row("coins", 1), "coin_level2", Row("coins", 2), "coin_level3", Row("coins", 3));
 				Add<BacktoMenu>(Make("back"));
 				return true;
+			case "Character selection":
+				GameObject selection = Make("Character selection");
+				Add<Characterselection>(selection,
+					"boycharacter", Make("boy").AddComponent<RawImage>().gameObject, "boychar", Textures("boy outfit", 11),
+					"girlcharacter", Make("girl").AddComponent<RawImage>().gameObject, "girlchar", Textures("girl outfit", 11),
+					"frontselect", Named<Sprite>("front seat"), "backselect", Named<Sprite>("back seat"),
+					"select_seat_girl", Picture("girl's seat", "front seat").gameObject, "select_seat_boy", Picture("boy's seat", "back seat").gameObject,
+					"buttonclick", selection.AddComponent<AudioSource>(), "buttonclicksound", Named<AudioClip>("click"));
+				return true;
+			case "loadingscreen_cycleselection":
+				Add<Loading_screen_cycleselection>(Picture("loading", "loading").gameObject);
+				return true;
+			case "loadingscreen_characterselection":
+				Add<Loading_screen_characterselection>(Picture("loading", "loading").gameObject);
+				return true;
+			case "Cycleselection":
+				Add<touchingswiping>(Make("bike row"), "Cycle", Enumerable.Range(0, 5).Select(bike => Model("bike " + bike, "bike " + bike, 10 * bike)).ToArray());
+				GameObject bikes = Make("Cycleselection");
+				Add<cycleselection>(bikes, "buttonclick", bikes.AddComponent<AudioSource>(), "buttonclicksound", Named<AudioClip>("click"));
+				return true;
+			case "Levelselection":
+				GameObject map = Picture("Levelselection", "level map").gameObject;
+				Add<Levelselection>(map, "texLocked", Named<Texture>("padlock"), "buttonclick", map.AddComponent<AudioSource>(), "buttonclicksound", Named<AudioClip>("click"));
+				return true;
+			case "Loading":
+				Add<Loading>(Picture("Loading", "loading").gameObject);
+				return true;
 			default:
 				return false;
 		}
@@ -56,6 +83,20 @@ public static class Scenes
 	static T Named<T>(string name) where T : Object, new()
 	{
 		return new T { name = name };
+	}
+
+	static Texture[] Textures(string name, int count)
+	{
+		return Enumerable.Range(0, count).Select(index => Named<Texture>(name + " " + index)).ToArray();
+	}
+
+	/// <summary>A 3D model: its renderer shows the texture; it stands at x along the row.</summary>
+	static GameObject Model(string name, string texture, float x, GameObject parent = null)
+	{
+		GameObject model = Make(name, parent);
+		model.AddComponent<Renderer>().material.mainTexture = Named<Texture>(texture);
+		model.transform.localPosition = new Vector3(x, 0, 0);
+		return model;
 	}
 
 	static Text Label(string name, string text, GameObject parent = null)

@@ -12,6 +12,7 @@ using Xunit;
 public class Session
 {
 	readonly StringWriter output = new StringWriter();
+	int read;
 	public readonly Game Game;
 
 	public Session(string scene = "Menu")
@@ -21,12 +22,13 @@ public class Session
 		Game = new Game(scene);
 	}
 
-	/// <summary>Plays the typed commands and gives what they printed.</summary>
+	/// <summary>Plays the typed commands and gives what was printed since the last call.</summary>
 	public string Run(params string[] commands)
 	{
-		int start = output.GetStringBuilder().Length;
 		foreach (string command in commands)
 			Game.Run(command);
-		return output.ToString().Substring(start);
+		string printed = output.ToString().Substring(read);
+		read += printed.Length;
+		return printed;
 	}
 }
