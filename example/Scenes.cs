@@ -54,9 +54,89 @@ public static class Scenes
 			case "Loading":
 				Add<Loading>(Picture("Loading", "loading").gameObject);
 				return true;
+			case "level1":
+			case "level2":
+			case "level3":
+				Level(scene);
+				return true;
 			default:
 				return false;
 		}
+	}
+
+	/// <summary>
+	/// A straight track along z: checkpoints "1", "2" ... every 100 units, three coins, an obstacle and
+	/// a boost pickup on the way, the finish at 1450, and the rider and four rivals at 0. A rider who
+	/// never brakes wins level1 and finishes level2 in time; one who brakes throughout loses both.
+	/// </summary>
+	static void Level(string scene)
+	{
+		const float finish = 1450;
+		for (int checkpoint = 1; checkpoint * 100 < finish; checkpoint++)
+			Along(checkpoint.ToString(), "ranking", checkpoint * 100);
+		foreach (float z in new[] { 150f, 250f, 350f })
+			Add<destorycoin>(Along("coin", "Untagged", z), "menupick", Named<AudioClip>("coin"));
+		Along("obstacle", "colide", 550);
+		Add<DestroyBoost>(Along("boost", "boost", 850), "boostpick", Named<AudioClip>("boost"));
+		Along("finish", "finalpositioncollider", finish);
+		Make("Menu_pick").AddComponent<AudioSource>();
+		Make("boostpick").AddComponent<AudioSource>();
+
+		GameObject[] slots =
+		{
+			Picture("pause button", "pause").gameObject, Picture("brake button", "brake").gameObject, Make("coins"),
+			Picture("pause panel", "paused").gameObject, Picture("arrows", "arrows").gameObject, Make("placing"),
+			Make("slot 6"), Make("countdown"), Picture("win panel", "you win").gameObject, Picture("lose panel", "you lose").gameObject
+		};
+		Text placing = Label("position", "1", slots[5]);
+		if (scene == "level2")
+			slots[5].SetActive(false);
+		if (scene != "level3")
+			Add<Timer>(Make("Timer"), "timerLabel", Label("timer", "00 : 00"));
+		Add<StartTime>(slots[7], "three", Named<Texture>("three"), "two", Named<Texture>("two"), "one", Named<Texture>("one"), "go", Named<Texture>("go"));
+		Text winPlacing = Label("win placing", "", slots[8]), losePlacing = Label("lose placing", "", slots[9]);
+		GameObject ui = Make("GamecontrolUI");
+		Add<GamecontrolUI>(ui, "Touch_Control", slots, "gameplaycointtext", Label("coin count", "0", slots[2]),
+			"Break_Normal", slots[1].GetComponent<Image>().sprite, "Break_Clicked", Named<Sprite>("brake pressed"),
+			"winposition", winPlacing, "win_position", winPlacing.gameObject, "win_coinedgained", Label("win coins", "", slots[8]),
+			"lose_position_text", losePlacing, "lose_position", losePlacing.gameObject, "lose_coinedgained", Label("lose coins", "", slots[9]),
+			"buttonclick", ui.AddComponent<AudioSource>(), "clicksound", Named<AudioClip>("click"));
+
+		GameObject rider = Along("Player", "Player", 0);
+		rider.AddComponent<Animator>();
+		rider.AddComponent<Playercycle>();
+		Add<playercollisionranking>(rider, "positionb", placing.gameObject);
+		Add<EnemyAIControl>(Make("EnemyAIControl"), "e1", Rival<Enemy1Ranking>(1), "e2", Rival<enemy2Ranking>(2), "e3", Rival<enemy3Ranking>(3), "e4", Rival<enemy4Ranking>(4));
+
+		GameObject girlInFront = Make("girl-front set"), girlBehind = Make("girl-back set");
+		GameObject frontBike = Model("bike (girl in front)", "bike 0", 0), backBike = Model("bike (girl behind)", "bike 0", 0);
+		girlBehind.SetActive(false);
+		backBike.SetActive(false);
+		Add<characterLoading>(Make("characterLoading"),
+			"girlwithfront_set", new[] { girlInFront, frontBike }, "girlwithback_set", new[] { girlBehind, backBike },
+			"girlWithfront_Cucle", frontBike, "girlWithback_Cucle", backBike, "cycle_texture", Textures("bike", 5),
+			"girlplayer", Textures("girl outfit", 11), "boyplayer", Textures("boy outfit", 11),
+			"girlwithfront", Model("girl in front", "girl outfit 0", 0, girlInFront), "boywithback", Model("boy behind", "boy outfit 0", 0, girlInFront),
+			"boywithfront", Model("boy in front", "boy outfit 0", 0, girlBehind), "girlwithback", Model("girl behind", "girl outfit 0", 0, girlBehind));
+	}
+
+	/// <summary>A thing on the track that racers touch once they pass its z.</summary>
+	static GameObject Along(string name, string tag, float z)
+	{
+		GameObject thing = Make(name);
+		thing.tag = tag;
+		thing.AddComponent<Collider>();
+		thing.transform.localPosition = new Vector3(0, 0, z);
+		return thing;
+	}
+
+	/// <summary>A rival beside the rider, on its mover, with its ranking script.</summary>
+	static EnemyAIControl.ExampleClass4 Rival<TRanking>(int number) where TRanking : Component, new()
+	{
+		GameObject rival = Along("rival " + number, "Untagged", 0);
+		rival.transform.localPosition = new Vector3(2 * number, 0, 0);
+		rival.AddComponent<TRanking>();
+		return new EnemyAIControl.ExampleClass4 { enemy = rival.AddComponent<SWS.splineMove>() };
 	}
 
 	static GameObject Row(string column, int level)

@@ -45,8 +45,8 @@ public class LoadingScreenTests
 	[Fact]
 	public void LoadingScreensGoOnByThemselves()
 	{
-		Assert.Contains("scene: Cycleselection", new Session("loadingscreen_cycleselection").Run());
-		Assert.Contains("scene: Character selection", new Session("loadingscreen_characterselection").Run());
+		Assert.Contains("scene: Cycleselection", new Session("loadingscreen_cycleselection").Opened);
+		Assert.Contains("scene: Character selection", new Session("loadingscreen_characterselection").Opened);
 	}
 
 	[Theory]
@@ -56,7 +56,7 @@ public class LoadingScreenTests
 	public void LoadingOpensTheLevelOfItsNumber(int number, string level)
 	{
 		Loading.levelNumber = number;
-		Assert.Contains("scene: Loading\nscene: " + level + "\n", new Session("Loading").Run());
+		Assert.Contains("scene: Loading\nscene: " + level + "\n", new Session("Loading").Opened);
 	}
 }
 
