@@ -114,14 +114,14 @@ public class playercollisionranking : MonoBehaviour
             if (SceneManager.GetActiveScene().name == "level1")
             {
                 // Only a higher coin count than the stored best is written.
-                if (Achivement.coingained_level1 < GamecontrolUI.coinnumber)
+                if (PlayerPrefs.GetInt("coingained_level1") < GamecontrolUI.coinnumber)
                 {
                     PlayerPrefs.SetInt("coingained_level1", GamecontrolUI.coinnumber);
                 }
 
                 // Lower placing is better, and 0 means nothing has been saved yet, so the first
                 // finish always stores its placing.
-                if (Achivement.position_level1 > GamecontrolUI.finalranking || Achivement.position_level1 == 0)
+                if (PlayerPrefs.GetInt("position_level1") > GamecontrolUI.finalranking || PlayerPrefs.GetInt("position_level1") == 0)
                 {
                     PlayerPrefs.SetInt("position_level1", GamecontrolUI.finalranking);
 
@@ -153,7 +153,7 @@ public class playercollisionranking : MonoBehaviour
             }
             else if (SceneManager.GetActiveScene().name == "level2")
             {
-                if (Achivement.coingained_level2 < GamecontrolUI.coinnumber)
+                if (PlayerPrefs.GetInt("coingained_level2") < GamecontrolUI.coinnumber)
                 {
                     PlayerPrefs.SetInt("coingained_level2", GamecontrolUI.coinnumber);
                 }
@@ -172,7 +172,7 @@ public class playercollisionranking : MonoBehaviour
                 {
                     // Stored only when the saved value is 0 or already 1, so a different saved
                     // value is kept.
-                    if (Achivement.position_level2 == 0 || Achivement.position_level2 == 1)
+                    if (PlayerPrefs.GetInt("position_level2") == 0 || PlayerPrefs.GetInt("position_level2") == 1)
                     {
                         PlayerPrefs.SetInt("position_level2", 1);
                     }
@@ -186,12 +186,12 @@ public class playercollisionranking : MonoBehaviour
                 // label shows now, not the value from the start of this frame.
                 GamecontrolUI.finalranking = int.Parse(positionb.GetComponent<Text>().text);
 
-                if (Achivement.coingained_level3 < GamecontrolUI.coinnumber)
+                if (PlayerPrefs.GetInt("coingained_level3") < GamecontrolUI.coinnumber)
                 {
                     PlayerPrefs.SetInt("coingained_level3", GamecontrolUI.coinnumber);
                 }
 
-                if (Achivement.position_level3 > GamecontrolUI.finalranking || Achivement.position_level3 == 0)
+                if (PlayerPrefs.GetInt("position_level3") > GamecontrolUI.finalranking || PlayerPrefs.GetInt("position_level3") == 0)
                 {
                     PlayerPrefs.SetInt("position_level3", GamecontrolUI.finalranking);
                 }
