@@ -101,17 +101,17 @@ public class RivalTests
 		race.Run("wait 4.3");
 		for (int rival = 1; rival <= 4; rival++)
 			Assert.True(Session.Z("rival " + rival) < 1);
+		void RideOneSecondAt(int phase)
+		{
+			float[] start = { Session.Z("rival 1"), Session.Z("rival 2"), Session.Z("rival 3"), Session.Z("rival 4") };
+			race.Run("wait 1");
+			for (int rival = 1; rival <= 4; rival++)
+				Assert.Equal(speeds[4 * phase + rival - 1], Session.Z("rival " + rival) - start[rival - 1], 0);
+		}
 		race.Run("wait 1.6");
-		float[] start = { Session.Z("rival 1"), Session.Z("rival 2"), Session.Z("rival 3"), Session.Z("rival 4") };
-		race.Run("wait 1");
-		for (int rival = 1; rival <= 4; rival++)
-			Assert.Equal(speeds[rival - 1], Session.Z("rival " + rival) - start[rival - 1], 0);
+		RideOneSecondAt(0);
 		race.Run("wait 8");
-		for (int rival = 1; rival <= 4; rival++)
-			start[rival - 1] = Session.Z("rival " + rival);
-		race.Run("wait 1");
-		for (int rival = 1; rival <= 4; rival++)
-			Assert.Equal(speeds[rival + 3], Session.Z("rival " + rival) - start[rival - 1], 0);
+		RideOneSecondAt(1);
 	}
 }
 
