@@ -35,11 +35,11 @@ public	static	float	time;
                     time += Time.deltaTime;
                 }
             }
-            // From 160 seconds on, minutes keeps its last value of 2. Example: time 75.4 gives
-            // minutes 1 and seconds 15.4, shown as "01 : 15".
-            if (time >= 120 && time < 160) 
+            // From 120 seconds on, minutes is the count of whole minutes. Example: time 75.4 gives
+            // minutes 1 and seconds 15, shown as "01 : 15".
+            if (time >= 120) 
             {
-                minutes = 2;
+                minutes = (int)(time / 60);
             }
             else if (time >= 60 && time < 120)
             {
@@ -50,7 +50,7 @@ public	static	float	time;
                 minutes = 0;
             }
 
-            float seconds = time % 60;
+            float seconds = (int)(time % 60);
             float fraction = (time * 100) % 100;
             timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds, fraction);
         }
@@ -76,7 +76,7 @@ public	static	float	time;
                 minutes = 0;
             }
 
-            float seconds2 = time % 60;
+            float seconds2 = (int)(time % 60);
            float fraction2 = (time * 100) % 100;
             timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds2, fraction2);
         }

@@ -271,11 +271,20 @@ public class TimerTests
 {
 	[Theory]
 	[InlineData("level1", "00 : 00", "00 : 10")]
-	[InlineData("level2", "01 : 00", "00 : 50")]
+	[InlineData("level2", "01 : 00", "00 : 49")]
 	public void TheClockRunsOnceTheRaceStarts(string level, string before, string after)
 	{
 		Session race = new Session(level);
 		Assert.Contains("timer: text \"" + before + "\"", race.Run("wait 4.5", "show"));
 		Assert.Contains("timer: text \"" + after + "\"", race.Run("wait 10.4", "show"));
+	}
+
+	[Fact]
+	public void TheClockCountsMinutesPastTwo()
+	{
+		Session race = new Session("level1");
+		race.Run("tap breakpress", "wait 4.5");
+		Timer.time = 175;
+		Assert.Contains("timer: text \"03 : 04\"", race.Run("wait 10", "show"));
 	}
 }
