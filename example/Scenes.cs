@@ -131,12 +131,12 @@ public static class Scenes
 	}
 
 	/// <summary>A rival beside the rider, on its mover, with its ranking script.</summary>
-	static EnemyAIControl.ExampleClass4 Rival<TRanking>(int number) where TRanking : Component, new()
+	static EnemyAIControl.EnemySpline Rival<TRanking>(int number) where TRanking : Component, new()
 	{
 		GameObject rival = Along("rival " + number, "Untagged", 0);
 		rival.transform.localPosition = new Vector3(2 * number, 0, 0);
 		rival.AddComponent<TRanking>();
-		return new EnemyAIControl.ExampleClass4 { enemy = rival.AddComponent<SWS.splineMove>() };
+		return new EnemyAIControl.EnemySpline { enemy = rival.AddComponent<SWS.splineMove>() };
 	}
 
 	static GameObject Row(string column, int level)

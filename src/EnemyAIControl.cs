@@ -9,10 +9,10 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class EnemyAIControl : MonoBehaviour
 {
-    public ExampleClass4 e1;
-    public ExampleClass4 e2;
-    public ExampleClass4 e3;
-    public ExampleClass4 e4;
+    public EnemySpline e1;
+    public EnemySpline e2;
+    public EnemySpline e3;
+    public EnemySpline e4;
     public float enemy1newspeed = 1.5f;
     public float enemy2newspeed = 1.5f;
     public float enemy3newspeed = 1.5f;
@@ -130,7 +130,7 @@ public class EnemyAIControl : MonoBehaviour
     /// Wrapper so each rival's splineMove gets its own inspector slot.
     /// </summary>
     [System.Serializable]
-    public class ExampleClass4
+    public class EnemySpline
     {
         public SWS.splineMove enemy;
     }
