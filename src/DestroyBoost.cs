@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class DestroyBoost : MonoBehaviour
 {
-    AudioSource boost_Adudiosource;
+    AudioSource boost_Audiosource;
     public AudioClip boostpick;
     // Start is called before the first frame update
     void Start()
     {
         // Plays on a shared AudioSource, so the sound keeps playing after this pickup is
         // destroyed.
-        boost_Adudiosource = GameObject.Find("boostpick").GetComponent<AudioSource>();
+        boost_Audiosource = GameObject.Find("boostpick").GetComponent<AudioSource>();
         
     }
 
@@ -23,7 +23,7 @@ public class DestroyBoost : MonoBehaviour
     {
        if(other.gameObject.tag == "Player")
         {
-            boost_Adudiosource.PlayOneShot(boostpick);
+            boost_Audiosource.PlayOneShot(boostpick);
             Destroy(gameObject);
         }
 

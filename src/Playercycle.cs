@@ -148,12 +148,12 @@ public class Playercycle : MonoBehaviour
             // Every boost contact starts its own 3 second coroutine, so the first one ends the
             // boost even if a later pad was hit. WaitForSeconds uses scaled time, so paused time
             // is not counted.
-            StartCoroutine(rersetToboost_false());
+            StartCoroutine(resetBoost());
             
         }
 
     }
-    IEnumerator  rersetToboost_false() {
+    IEnumerator resetBoost() {
         yield return new WaitForSeconds(3);
         isplayerinboost = false;
     }

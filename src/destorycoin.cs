@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class destorycoin : MonoBehaviour
 {
-    private AudioSource coincollection_Adudiosource;
+    private AudioSource coincollection_Audiosource;
     public AudioClip menupick;
     // Use this for initialization
     void Start()
     {
         // Needs a scene object named "Menu_pick" with an AudioSource. If none is found, this line
         // throws.
-        coincollection_Adudiosource = GameObject.Find("Menu_pick").GetComponent<AudioSource>();
+        coincollection_Audiosource = GameObject.Find("Menu_pick").GetComponent<AudioSource>();
     }
 
     // Update is called once per frame
@@ -22,7 +22,7 @@ public class destorycoin : MonoBehaviour
     {
         if (other.gameObject.tag == "Player")
         {
-            coincollection_Adudiosource.PlayOneShot(menupick);
+            coincollection_Audiosource.PlayOneShot(menupick);
             // Destroy takes effect at the end of the frame, so the counter line below still runs.
             Destroy(gameObject);
             GamecontrolUI.coinnumber++;
