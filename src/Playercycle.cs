@@ -52,10 +52,6 @@ public class Playercycle : MonoBehaviour
                 {
                     speed = speed - Time.deltaTime / 20;
                 }
-                else
-                {
-                    speed = speed;
-                }
 
             }
             else {
@@ -64,7 +60,6 @@ public class Playercycle : MonoBehaviour
                 {
                     // Below 0.5 the rider recovers by deltaTime/25, which is 0.04 per second.
                     speed = speed + Time.deltaTime / 25;
-                    speed = speed;
                 }
                 else if (speed < 10.5f)
                 {
@@ -81,12 +76,6 @@ public class Playercycle : MonoBehaviour
                     {
                         speed = speed + Time.deltaTime / 20;
                     }
-                   
-                   speed = speed;
-                }
-                else {
-                    speed = speed;
-                    speed = speed;
                 }
             }
                   if (UnityEngine.Input.GetKey(KeyCode.LeftArrow)) //rotate anti-clockwise when left arrow key presses

@@ -36,11 +36,11 @@ public class touchingswiping : MonoBehaviour {
 		{
 			// Press and release positions together form one swipe. Only the direction is used, not
 			// the length or speed.
-			firstPressPos  = new Vector2(Input.mousePosition.x, Input.mousePosition.y);;	
+			firstPressPos  = new Vector2(Input.mousePosition.x, Input.mousePosition.y);	
 		}
 		if(Input.GetMouseButtonUp(0))
 		{
-			secondPressPos  = new Vector2(Input.mousePosition.x, Input.mousePosition.y);;
+			secondPressPos  = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			currentSwipe = new Vector2(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
 			// After normalizing, each component lies in -1..1. A component below 0.5 in size means
 			// the swipe is within 30 degrees of the other axis. An exact 45 degree diagonal
