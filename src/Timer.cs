@@ -51,8 +51,7 @@ public	static	float	time;
             }
 
             float seconds = (int)(time % 60);
-            float fraction = (time * 100) % 100;
-            timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds, fraction);
+            timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds);
         }
         else if (SceneManager.GetActiveScene().name == "level2") {
             if (StartTime.raceStart == true)
@@ -77,8 +76,7 @@ public	static	float	time;
             }
 
             float seconds2 = (int)(time % 60);
-           float fraction2 = (time * 100) % 100;
-            timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds2, fraction2);
+            timerLabel.text = string.Format("{0:00} : {1:00}", minutes, seconds2);
         }
     }
 }
