@@ -2,13 +2,13 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+/// <summary>
+/// Moves the rider forward each frame and changes speed according to brake, boost and scene. It
+/// steers by arrow keys or by device tilt.
+/// </summary>
 [System.Serializable]
 public class Playercycle : MonoBehaviour
 {
-    /// <summary>
-    /// Moves the rider forward each frame and changes speed according to brake, boost and scene. It
-    /// steers by arrow keys or by device tilt.
-    /// </summary>
     Animator Playeranimator;
     AnimatorStateInfo cycling;
      float speed = 0.5f;
